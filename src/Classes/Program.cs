@@ -22,10 +22,10 @@ namespace ProofOfLife
     {
         private static readonly Mutex mutex = new Mutex(false, "Proof Of Life");
         public static string ApplicationPath = AppDomain.CurrentDomain.BaseDirectory;
-        public static string LocalAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Proof Of Life";
+        public static string LocalAppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Proof Of Life");
         public static ProgramConfiguration ProgramConfiguration = new ProgramConfiguration();
-        public static string ProgramConfigurationFile = LocalAppDataPath + "\\Program.config";
-        public static string PersistenceDirectoryPath = LocalAppDataPath + "\\Persistence";
+        public static string ProgramConfigurationFile = Path.Combine(LocalAppDataPath, "Program.config");
+        public static string PersistenceDirectoryPath = Path.Combine(LocalAppDataPath, "Persistence");
 
         public static void SerializeDataToFile(object ObjectToSerialize, string FilePath, bool UseEncryption)
         {

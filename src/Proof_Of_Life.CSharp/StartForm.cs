@@ -19,7 +19,7 @@ namespace ProofOfLife
         {
             InitializeComponent();
 
-            FileInfo persistenceFileInfo = new(Program.PersistenceDirectoryPath + @"\StartForm.xml");
+            FileInfo persistenceFileInfo = new(Path.Combine(Program.PersistenceDirectoryPath, "StartForm.xml"));
             Directory.CreateDirectory(persistenceFileInfo.DirectoryName);
             if (!persistenceFileInfo.Exists)
                 File.Create(persistenceFileInfo.FullName).Dispose();
