@@ -37,7 +37,7 @@ namespace DevExpress.XtraGrid
         public Control EmbeddedNavigator { get; } = new Control();
         private GridView View => (GridView)MainView;
 
-        // Adds and removes rows to match the list and sets the values that changed, so focus and scrolling stay.
+        // Adds and removes rows to match the list and sets the values that changed, so focus and scrolling stay; repaints for RowCellStyle.
         public void RefreshDataSource()
         {
             if (ColumnCount == 0)
@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid
                     shown.Tag = column;
                     Columns.Add(shown);
                     if (column.ColumnEdit is RepositoryItemButtonEdit)
-                        Columns.Add(new DataGridViewButtonColumn { Name = column.Name + "Button", HeaderText = "", Text = "...", UseColumnTextForButtonValue = true, Width = 30, Tag = column });
+                        Columns.Add(new DataGridViewButtonColumn { Name = column.Name + "Button", HeaderText = "", Text = "...", UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat, Width = 30, Tag = column });
                 }
             RowCount = list.Count;
             foreach (DataGridViewRow row in Rows)
@@ -62,6 +62,7 @@ namespace DevExpress.XtraGrid
                     if (ButtonEdit(cell.OwningColumn) == null && !Equals(cell.Value, value))
                         cell.Value = value;
                 }
+            Invalidate();
         }
 
         private static RepositoryItemButtonEdit ButtonEdit(DataGridViewColumn column) =>

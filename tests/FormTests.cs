@@ -1,8 +1,10 @@
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Microsoft.Win32;
@@ -41,6 +43,7 @@ namespace ProofOfLife.Tests
                     countAfterEmptyName = clients.Count;
                     Ui.Field<TextBox>(edit, "textBoxName").Text = "127.0.0.3";
                     Click(edit, "simpleButtonOK");
+                    edit.Close();
                 });
                 Click(form, "simpleButtonAddClient");
                 Assert.Equal(1, countAfterEmptyName);
@@ -52,12 +55,37 @@ namespace ProofOfLife.Tests
                     nameShown = Ui.Field<TextBox>(edit, "textBoxName").Text;
                     Ui.Field<TextBox>(edit, "textBoxFriendlyName").Text = "Gateway";
                     Click(edit, "simpleButtonOK");
+                    edit.Close();
                 });
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 Assert.Equal("127.0.0.2", nameShown);
             }
             var saved = Program.DeserializeDataFromFile<ProgramConfiguration>(Program.ProgramConfigurationFile, false);
             Assert.Equal(new[] { "Gateway", "127.0.0.3" }, saved.MonitorClients.Select(c => c.DisplayName));
+        }
+
+        [Fact]
+        public void InvalidNameIsRedWithAToolTipWhileHelpIsOn()
+        {
+            Program.ProgramConfiguration.MonitorClients.Add(new MonitorClient { Name = "no-such-host.invalid", NameValid = false });
+            using (var form = new StartForm())
+            {
+                form.Show();
+                var grid = Ui.Field<GridControl>(form, "gridControlMonitorClients");
+                var painted = Color.Empty;
+                grid.CellFormatting += (s, e) => painted = e.CellStyle.ForeColor;
+                Assert.NotNull(grid.Rows[0].Cells[0].FormattedValue);
+                Assert.Equal(Color.Red, painted);
+
+                var cell = grid.GetCellDisplayRectangle(0, 0, false);
+                foreach (var showHelp in new[] { true, false })
+                {
+                    Program.ProgramConfiguration.ShowHelp = showHelp;
+                    var e = new ToolTipControllerGetActiveObjectInfoEventArgs { SelectedControl = grid, ControlMousePosition = cell.Location + new Size(5, 5) };
+                    typeof(StartForm).GetMethod("FormToolTipController_DefaultController_GetActiveObjectInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
+                    Assert.Equal(showHelp, e.Info?.Text.Contains("Name or IP address invalid") == true);
+                }
+            }
         }
 
         private static bool TestSend(int port, bool startup)
