@@ -58,8 +58,10 @@ namespace DevExpress.XtraGrid
             foreach (DataGridViewRow row in Rows)
                 foreach (DataGridViewCell cell in row.Cells)
                 {
+                    if (ButtonEdit(cell.OwningColumn) != null)
+                        continue;
                     var value = View.GetRowCellValue(row.Index, (GridColumn)cell.OwningColumn.Tag);
-                    if (ButtonEdit(cell.OwningColumn) == null && !Equals(cell.Value, value))
+                    if (!Equals(cell.Value, value))
                         cell.Value = value;
                 }
             Invalidate();
