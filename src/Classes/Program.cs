@@ -15,6 +15,7 @@ using System.Xml.Serialization;
 using System.IO;
 using File = Alphaleonis.Win32.Filesystem.File;
 using Directory = Alphaleonis.Win32.Filesystem.Directory;
+using Path = System.IO.Path;
 
 namespace ProofOfLife
 {
