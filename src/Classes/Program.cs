@@ -32,8 +32,6 @@ namespace ProofOfLife
         {
             try
             {
-                var t = ObjectToSerialize.GetType();
-
                 var serialize = new XmlSerializer(ObjectToSerialize.GetType());
 
                 if (UseEncryption)
